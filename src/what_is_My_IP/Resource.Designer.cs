@@ -222,49 +222,49 @@ namespace what_is_My_IP
 			public const int bannerAd2 = 2131296284;
 			
 			// aapt resource value: 0x7f09001e
-			public const int broadcasttextView = 2131296286;
+			public const int bradcastAdd = 2131296286;
 			
 			// aapt resource value: 0x7f090027
-			public const int bssidtextView = 2131296295;
+			public const int bssIdadd = 2131296295;
 			
 			// aapt resource value: 0x7f090010
-			public const int citytextView = 2131296272;
+			public const int city = 2131296272;
 			
 			// aapt resource value: 0x7f09002a
-			public const int connectiontextView = 2131296298;
+			public const int conectionType = 2131296298;
 			
 			// aapt resource value: 0x7f090012
-			public const int countrytextView = 2131296274;
+			public const int country = 2131296274;
 			
 			// aapt resource value: 0x7f090007
 			public const int dark = 2131296263;
 			
 			// aapt resource value: 0x7f090021
-			public const int dns1textView = 2131296289;
+			public const int dns1 = 2131296289;
 			
 			// aapt resource value: 0x7f090022
-			public const int dns2textView = 2131296290;
+			public const int dns2 = 2131296290;
 			
 			// aapt resource value: 0x7f090026
-			public const int frequencytextView = 2131296294;
+			public const int frequency = 2131296294;
 			
 			// aapt resource value: 0x7f090020
-			public const int gatewaytextView = 2131296288;
+			public const int gatewayadd = 2131296288;
 			
 			// aapt resource value: 0x7f090018
-			public const int hosttextView = 2131296280;
+			public const int hostAdd = 2131296280;
 			
 			// aapt resource value: 0x7f090003
 			public const int icon_only = 2131296259;
 			
 			// aapt resource value: 0x7f090019
-			public const int internaliptextView = 2131296281;
+			public const int ip = 2131296281;
 			
 			// aapt resource value: 0x7f090013
-			public const int latitudetextView = 2131296275;
+			public const int latitude = 2131296275;
 			
 			// aapt resource value: 0x7f090028
-			public const int leaseDuartextView = 2131296296;
+			public const int leasedDuration = 2131296296;
 			
 			// aapt resource value: 0x7f090008
 			public const int light = 2131296264;
@@ -279,40 +279,40 @@ namespace what_is_My_IP
 			public const int linearLayout23 = 2131296291;
 			
 			// aapt resource value: 0x7f090015
-			public const int linkone_textView = 2131296277;
+			public const int link_one = 2131296277;
 			
 			// aapt resource value: 0x7f090025
-			public const int localhosttextView = 2131296293;
+			public const int localhostAdd = 2131296293;
 			
 			// aapt resource value: 0x7f090014
-			public const int longitudetextView = 2131296276;
+			public const int longitude = 2131296276;
 			
 			// aapt resource value: 0x7f09001a
-			public const int macAddtextView = 2131296282;
+			public const int macAdd = 2131296282;
 			
 			// aapt resource value: 0x7f090009
-			public const int main_IP = 2131296265;
+			public const int main_ip_tv = 2131296265;
 			
 			// aapt resource value: 0x7f09001f
-			public const int masktextView = 2131296287;
+			public const int mask = 2131296287;
 			
 			// aapt resource value: 0x7f09000d
 			public const int menuBtn = 2131296269;
 			
 			// aapt resource value: 0x7f090030
-			public const int menu_exit = 2131296304;
+			public const int popouterClose = 2131296304;
 			
 			// aapt resource value: 0x7f09002d
-			public const int menu_moreapps = 2131296301;
+			public const int popouterMoreApps = 2131296301;
 			
 			// aapt resource value: 0x7f09002e
-			public const int menu_rateus = 2131296302;
+			public const int popouterRate = 2131296302;
 			
 			// aapt resource value: 0x7f09002f
-			public const int menu_share = 2131296303;
+			public const int popouterShareApps = 2131296303;
 			
 			// aapt resource value: 0x7f09002c
-			public const int networkidtextView = 2131296300;
+			public const int netWorkid = 2131296300;
 			
 			// aapt resource value: 0x7f090002
 			public const int none = 2131296258;
@@ -324,22 +324,22 @@ namespace what_is_My_IP
 			public const int refreshBtn = 2131296268;
 			
 			// aapt resource value: 0x7f090011
-			public const int regiontextView = 2131296273;
+			public const int region = 2131296273;
 			
 			// aapt resource value: 0x7f090029
-			public const int serverAddtextView = 2131296297;
+			public const int server_add = 2131296297;
 			
 			// aapt resource value: 0x7f09000b
 			public const int shareBtn = 2131296267;
 			
 			// aapt resource value: 0x7f09000e
-			public const int signal_textView = 2131296270;
+			public const int signal = 2131296270;
 			
 			// aapt resource value: 0x7f09000f
-			public const int speedtextView = 2131296271;
+			public const int speed = 2131296271;
 			
 			// aapt resource value: 0x7f090017
-			public const int ssidtextView = 2131296279;
+			public const int ssid = 2131296279;
 			
 			// aapt resource value: 0x7f090004
 			public const int standard = 2131296260;
@@ -348,7 +348,7 @@ namespace what_is_My_IP
 			public const int textView1 = 2131296292;
 			
 			// aapt resource value: 0x7f09002b
-			public const int typetextView = 2131296299;
+			public const int wifiType = 2131296299;
 			
 			// aapt resource value: 0x7f090005
 			public const int wide = 2131296261;
@@ -399,7 +399,7 @@ namespace what_is_My_IP
 		{
 			
 			// aapt resource value: 0x7f080000
-			public const int Popupmenu = 2131230720;
+			public const int popup_menu = 2131230720;
 			
 			static Menu()
 			{
