@@ -32,11 +32,7 @@ namespace Utility
             return width + " x " + height + " Pixels";
         }
 
-        /// <summary>
-        /// The cast binds to Density before the multiply, so 2.625 becomes 2 and gives 320, not
-        /// 420.
-        /// </summary>
-        public int GetScreenDpi() => (int)metrics.Density * 160;
+        public int GetScreenDpi() => (int)(metrics.Density * 160);
         public string GetScreenDpiString() => metrics.DensityDpi.ToString();
         public float GetScreenSizeInches()
         {
