@@ -36,14 +36,13 @@ namespace StandIn
 
         [JsonIgnore] public string PackageName;
         [JsonIgnore] public readonly List<string> Log = new List<string>();
-        [JsonIgnore] internal int DialogsShowing;
+        internal int DialogsShowing;
 
-        public static Device Load(string path)
+        public static void Load(string path)
         {
             Current = JsonConvert.DeserializeObject<Device>(File.ReadAllText(path));
             HttpClient.DefaultProxy = new WebProxy(Current.HttpProxy);
             Application.Context = new Application();
-            return Current;
         }
 
         internal void Record(string shown)

@@ -51,8 +51,8 @@ namespace FreeGeoIp
                 while (!string.IsNullOrEmpty(reader.ReadLine())) { }
                 var path = request.Length == 3 ? new Uri(new Uri("http://localhost"), request[1]).AbsolutePath : "";
                 var found = request[0] == "GET" && path == "/json/";
-                var body = Encoding.UTF8.GetBytes(found ? Lookup(((IPEndPoint)client.Client.RemoteEndPoint).Address.MapToIPv4()) : "");
-                stream.Write(Encoding.ASCII.GetBytes($"HTTP/1.1 {(found ? "200 OK" : "404 Not Found")}\r\nContent-Type: application/json\r\n" +
+                var body = Encoding.UTF8.GetBytes(found ? Lookup(((IPEndPoint)client.Client.RemoteEndPoint).Address.MapToIPv4()) : "not found");
+                stream.Write(Encoding.ASCII.GetBytes($"HTTP/1.1 {(found ? "200 OK" : "404 Not Found")}\r\nContent-Type: {(found ? "application/json" : "text/plain")}\r\n" +
                     $"Content-Length: {body.Length}\r\nConnection: close\r\n\r\n"));
                 stream.Write(body);
             }
