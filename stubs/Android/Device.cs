@@ -34,7 +34,7 @@ namespace StandIn
         public DisplayMetrics Display;
         public int BlockSize, AvailableBlocks;
 
-        [JsonIgnore] public string PackageName;
+        internal string PackageName;
         [JsonIgnore] public readonly List<string> Log = new List<string>();
         internal int DialogsShowing;
 
