@@ -1,7 +1,6 @@
 // Stand-in of Mono.Android's Android.App: only the members the app calls, run on the stand-in device.
 using System;
 using System.Collections.Generic;
-using System.Xml.Linq;
 using Android.Content;
 using Android.OS;
 using Android.Views;
@@ -35,16 +34,15 @@ namespace Android.App
         public void SetContentView(int layoutResID)
         {
             var app = GetType().Assembly;
-            XNamespace android = "http://schemas.android.com/apk/res/android";
             foreach (var element in AppResources.Load(app, "Resources", "layout", AppResources.Name(app, "Layout", layoutResID) + ".axml").DescendantsAndSelf())
             {
-                var id = (string)element.Attribute(android + "id");
-                if (id == null) continue;
+                var idName = AppResources.IdName(element);
+                if (idName == null) continue;
                 var kind = element.Name.LocalName.Substring(element.Name.LocalName.LastIndexOf('.') + 1);
                 var type = typeof(View).Assembly.GetType("Android.Widget." + kind) ?? typeof(View).Assembly.GetType("Android.Gms.Ads." + kind) ?? typeof(View);
                 var view = (View)Activator.CreateInstance(type);
-                view.IdName = id.Substring(id.IndexOf('/') + 1);
-                Views[AppResources.Id(app, view.IdName)] = view;
+                view.IdName = idName;
+                Views[AppResources.Id(app, idName)] = view;
             }
         }
 

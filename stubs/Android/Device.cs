@@ -105,6 +105,11 @@ namespace StandIn
 
     static class AppResources
     {
+        public static readonly XNamespace Android = "http://schemas.android.com/apk/res/android";
+
+        /// <summary>NAME of an element's android:id="@+id/NAME", or null.</summary>
+        public static string IdName(XElement element) => ((string)element.Attribute(Android + "id"))?.Split('/')[1];
+
         /// <summary>An XML file of the app's output folder.</summary>
         public static XElement Load(Assembly app, params string[] path) =>
             XDocument.Load(Path.Combine(path.Prepend(Path.GetDirectoryName(app.Location)).ToArray())).Root;

@@ -50,12 +50,11 @@ namespace Android.Views
         public void Inflate(int menuRes, IMenu menu)
         {
             var app = context.GetType().Assembly;
-            var android = "{http://schemas.android.com/apk/res/android}";
             foreach (var element in AppResources.Load(app, "Resources", "menu", AppResources.Name(app, "Menu", menuRes) + ".xml").Elements("item"))
             {
-                var id = (string)element.Attribute(android + "id");
-                var idName = id.Substring(id.IndexOf('/') + 1);
-                ((Menu)menu).Items.Add(new MenuItem { ItemId = AppResources.Id(app, idName), IdName = idName, Title = (string)element.Attribute(android + "title") });
+                var idName = AppResources.IdName(element);
+                var title = (string)element.Attribute(AppResources.Android + "title");
+                ((Menu)menu).Items.Add(new MenuItem { ItemId = AppResources.Id(app, idName), IdName = idName, Title = title });
             }
         }
     }
