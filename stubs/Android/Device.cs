@@ -59,7 +59,7 @@ namespace StandIn
         internal static PopupMenu ShownPopup;
 
         /// <summary>Starts the app's MainLauncher activity on the device; this thread becomes the UI thread.</summary>
-        public static Activity Launch(Assembly app, string deviceFile)
+        public static void Launch(Assembly app, string deviceFile)
         {
             Device.Load(deviceFile);
             Device.Current.PackageName = (string)AppResources.Load(app, "Properties", "AndroidManifest.xml").Attribute("package");
@@ -68,7 +68,6 @@ namespace StandIn
             ShownPopup = null;
             activity = (Activity)Activator.CreateInstance(app.GetTypes().First(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true));
             activity.Create();
-            return activity;
         }
 
         internal static void RunOnUiThread(Action action)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using Newtonsoft.Json.Linq;
 using StandIn;
-using what_is_My_IP;
 using Xunit;
 
 // The stand-in's Application.Context, MainActivity.IsAdInQueue and HttpClient.DefaultProxy are process-wide.
