@@ -85,7 +85,7 @@ namespace Utility
         }
 
         public string GetChargeLevel() => batteryStatus.GetIntExtra("level", -1) + "%";
-        public string GetCurrentValue() => batteryStatus.GetIntArrayExtra("current_avg").ToString();
+        public string GetCurrentValue() => string.Join(", ", batteryStatus.GetIntArrayExtra("current_avg") ?? new int[0]);
 
         public string GetRemainingChargeLevel()
         {

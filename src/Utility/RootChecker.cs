@@ -56,6 +56,10 @@ namespace Utility
                 {
                     return false;
                 }
+                finally
+                {
+                    child.Destroy();
+                }
             }
             catch (Java.IO.IOException e)
             {

@@ -36,13 +36,14 @@ namespace Utility
             dhcp = manager.DhcpInfo;
             wifiInfo = manager.ConnectionInfo;
             Android.Net.ConnectivityManager conn = context.GetSystemService(Context.ConnectivityService) as Android.Net.ConnectivityManager;
-            // ActiveNetworkInfo is null when there is no connection. GetNetworkType then throws,
-            // so callers must catch it.
+            // ActiveNetworkInfo is null when there is no connection. GetNetworkType then returns
+            // "UnKnown".
             networkInfo = conn.ActiveNetworkInfo;
         }
 
         public string GetNetworkType()
         {
+            if (networkInfo == null) return "UnKnown";
             if (networkInfo.Type == Android.Net.ConnectivityType.Wifi)
                 return "WIFI";
             else if (networkInfo.Type == Android.Net.ConnectivityType.Mobile)
@@ -59,9 +60,9 @@ namespace Utility
 
         public string GetSSIDProcessed()
         {
-            // This tests whether the Wi-Fi radio is enabled, not whether it is associated, so an
-            // enabled but unconnected radio still returns the SSID field.
-            if (IsWifiConnected() == false) return "Not Connected";
+            // A disabled radio, or an enabled one that is not associated (network id -1), is not
+            // connected.
+            if (IsWifiConnected() == false || wifiInfo.NetworkId == -1) return "Not Connected";
             return wifiInfo.SSID;
         }
 

@@ -127,7 +127,7 @@ namespace what_is_My_IP
                 // on the UI thread the flags it reads are already set by those updates.
                 RunOnUiThread(() =>
                 {
-                    progressDialog.Hide();
+                    progressDialog.Dismiss();
                     // A local-data failure alone shows no toast. Only the all-OK and
                     // online-failure cases are reported.
                     if (hasOnlineDataLoadedProperly && hasLocalDataLoadedProperly == true)
@@ -148,7 +148,7 @@ namespace what_is_My_IP
 
         /// <summary>
         /// Written on the UI thread and on pool threads without synchronization. Both flags start
-        /// true, so only failures need to be set.
+        /// true, and each load sets them again.
         /// </summary>
         bool hasLocalDataLoadedProperly = true;
         bool hasOnlineDataLoadedProperly = true;
@@ -242,13 +242,15 @@ namespace what_is_My_IP
                     }
                     catch
                     {
+                        // Drops the earlier lookup's object, so stale data is not shown as loaded.
+                        ipObj = null;
                         hasOnlineDataLoadedProperly = false;
                     }
                     setValues();
                     setOnlineValues();
                     RunOnUiThread(() =>
                     {
-                        progressDialog.Hide();
+                        progressDialog.Dismiss();
                         if (hasOnlineDataLoadedProperly && hasLocalDataLoadedProperly == true)
                         {
                             Toast.MakeText(this, "Data has loaded properly.", ToastLength.Short).Show();
@@ -413,14 +415,15 @@ namespace what_is_My_IP
                     serverAddressTV.Text = wifiStatus.GetServerAddAsString();
                     typeTV.Text = wifiStatus.GetNetworkType();
                     networkidTV.Text = wifiStatus.GetNetworkId().ToString();
+                    hasLocalDataLoadedProperly = true;
 
 
 
                 }
                 catch (Exception exc)
                 {
-                    // Any failure, such as no active network in GetNetworkType, stops the
-                    // remaining fields from updating and leaves them as they were.
+                    // Any failure stops the remaining fields from updating and leaves them as they
+                    // were.
                     hasLocalDataLoadedProperly = false;
                 }
             });

@@ -66,12 +66,12 @@ namespace Android.App
             return new ProgressDialog();
         }
 
-        public void Hide()
+        public void Dismiss()
         {
             if (!showing) return;
             showing = false;
             Device.Current.DialogsShowing--;
-            Device.Current.Record("progress hidden");
+            Device.Current.Record("progress dismissed");
         }
     }
 

@@ -62,6 +62,7 @@ namespace Java.Lang
         public void Destroy()
         {
             if (!process.HasExited) process.Kill();
+            process.Dispose();
         }
     }
 }

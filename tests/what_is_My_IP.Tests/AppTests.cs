@@ -15,7 +15,7 @@ namespace what_is_My_IP.Tests
             var texts = Launch();
 
             Assert.Equal(new[] { "progress shown: Please wait... / Loading data...", "banner loaded: bannerAd1", "banner loaded: bannerAd2",
-                "progress hidden", "toast: Data has loaded properly." }, Log);
+                "progress dismissed", "toast: Data has loaded properly." }, Log);
             var expected = new Dictionary<string, string>
             {
                 ["main_ip_tv"] = "127.0.0.1", ["hostAdd"] = "127.0.0.1", ["city"] = "Wellington", ["region"] = "Wellington",
@@ -58,13 +58,12 @@ namespace what_is_My_IP.Tests
         }
 
         [Fact]
-        public void NoActiveNetworkStopsAtTheNetworkTypeWithoutAToast()
+        public void NoActiveNetworkShowsAnUnknownType()
         {
             var texts = Launch(device => device["Connectivity"]["ActiveNetworkInfo"] = null);
 
-            Assert.Equal(("2437 Mhz", null, null), (texts["frequency"], texts["wifiType"], texts["netWorkid"]));
-            Assert.Equal("Wellington", texts["city"]);
-            Assert.DoesNotContain(Log, shown => shown.StartsWith("toast"));
+            Assert.Equal(("UnKnown", "3"), (texts["wifiType"], texts["netWorkid"]));
+            Assert.Equal("toast: Data has loaded properly.", Log.Last());
         }
 
         [Fact]
@@ -78,19 +77,20 @@ namespace what_is_My_IP.Tests
             Host.Tap("refreshBtn");
 
             Assert.Equal(("Aotearoa", "-70 dBm"), (Host.Texts()["country"], Host.Texts()["signal"]));
-            Assert.Equal(new[] { "progress shown: Please wait... / Loading data...", "progress hidden", "toast: Data has loaded properly." },
+            Assert.Equal(new[] { "progress shown: Please wait... / Loading data...", "progress dismissed", "toast: Data has loaded properly." },
                 Log.Skip(launched).Where(shown => !shown.StartsWith("interstitial")));
         }
 
         [Fact]
         public void RefreshWithoutTheServerShowsItsOwnToast()
         {
-            Server.Dispose();
             Launch();
+            Server.Dispose();
 
             Host.Tap("refreshBtn");
 
             Assert.Equal("toast: Unable to connect to the server....", Log.Last());
+            Assert.Null(Host.Texts()["hostAdd"]);
         }
 
         [Fact]

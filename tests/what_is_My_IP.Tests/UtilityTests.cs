@@ -23,6 +23,9 @@ namespace what_is_My_IP.Tests
                 battery.GetBatteryHealth(), battery.GetChargeLevel(), battery.GetRemainingChargeLevel(),
                 battery.GetCharegerConnectionStatus(), battery.GetBatteryStatus(),
             });
+            Assert.Equal("", battery.GetCurrentValue());
+            Device.Current.Battery["current_avg"] = new[] { -250, -300 };
+            Assert.Equal("-250, -300", new BatteryStatus().GetCurrentValue());
         }
 
         [Theory]
