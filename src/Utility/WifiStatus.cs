@@ -62,7 +62,7 @@ namespace Utility
         {
             // A disabled radio, or an enabled one that is not associated (network id -1), is not
             // connected.
-            if (IsWifiConnected() == false || wifiInfo.NetworkId == -1) return "Not Connected";
+            if (IsWifiEnabled() == false || wifiInfo.NetworkId == -1) return "Not Connected";
             return wifiInfo.SSID;
         }
 
@@ -85,10 +85,7 @@ namespace Utility
         public int GetSubnetMask() => dhcp.Netmask;
         public string GetSubnetMaskAsString() => intToIp(dhcp.Netmask);
 
-        /// <summary>
-        /// Returns IsWifiEnabled, the radio state, despite the name.
-        /// </summary>
-        public bool IsWifiConnected() => manager.IsWifiEnabled;
+        public bool IsWifiEnabled() => manager.IsWifiEnabled;
         public bool IsScanningAlwaysEnable() => manager.IsScanAlwaysAvailable;
         public bool IsP2pSupported() => manager.IsP2pSupported;
         public bool IsEnhancedPowerReportingSupported() => manager.IsEnhancedPowerReportingSupported;

@@ -378,7 +378,7 @@ namespace what_is_My_IP
 
 
                     // A disabled radio shows 0 instead of stale RSSI and link-speed values.
-                    if (wifiStatus.IsWifiConnected())
+                    if (wifiStatus.IsWifiEnabled())
                     {
                         signalTv.Text = wifiStatus.GetSignalStrengthDdBm().ToString() + " dBm";
 
@@ -388,7 +388,7 @@ namespace what_is_My_IP
                         signalTv.Text = 0 + " dBm";
                     }
 
-                    if (wifiStatus.IsWifiConnected())
+                    if (wifiStatus.IsWifiEnabled())
                     {
                         speedTV.Text = wifiStatus.GetLinkSpeedMBPS().ToString() + "Mbps";
                     }

@@ -150,9 +150,9 @@ namespace what_is_My_IP.Tests
             });
 
             wifi.DisableWifi();
-            Assert.False(wifi.IsWifiConnected());
+            Assert.False(wifi.IsWifiEnabled());
             wifi.EnableWifi();
-            Assert.True(wifi.IsWifiConnected());
+            Assert.True(wifi.IsWifiEnabled());
             wifi.DisconnectConnectedWifi();
             wifi.Refresh();
             Assert.Equal(-1, wifi.GetNetworkId());
