@@ -91,7 +91,7 @@ namespace Utility
         public bool IsEnhancedPowerReportingSupported() => manager.IsEnhancedPowerReportingSupported;
         public bool IsWifi5GhzBandSupported() => manager.Is5GHzBandSupported();
         public bool IsWifiDeviceToApRttSupported() => manager.IsDeviceToApRttSupported;
-        public bool IsIsTdlsSupported() => manager.IsTdlsSupported;
+        public bool IsTdlsSupported() => manager.IsTdlsSupported;
 
         public void DisconnectConnectedWifi() => manager.Disconnect();
         public void EnableWifi() => manager.SetWifiEnabled(true);

@@ -146,7 +146,7 @@ namespace what_is_My_IP.Tests
             Assert.Equal(new[] { true, true, false, true, false, true }, new[]
             {
                 wifi.IsScanningAlwaysEnable(), wifi.IsP2pSupported(), wifi.IsEnhancedPowerReportingSupported(),
-                wifi.IsWifi5GhzBandSupported(), wifi.IsWifiDeviceToApRttSupported(), wifi.IsIsTdlsSupported(),
+                wifi.IsWifi5GhzBandSupported(), wifi.IsWifiDeviceToApRttSupported(), wifi.IsTdlsSupported(),
             });
 
             wifi.DisableWifi();
