@@ -38,7 +38,7 @@ namespace what_is_My_IP
     {
 
         /// <summary>
-        /// Interstitial cadence. hasClicked % 3 == 0 fires on the 1st, 4th, 7th and later clicks,
+        /// Interstitial cadence. clickCount % 3 == 0 fires on the 1st, 4th, 7th and later clicks,
         /// since the counter starts at 0.
         /// </summary>
         public readonly float ClicksToShowAd = 3;
@@ -208,11 +208,11 @@ namespace what_is_My_IP
                 }
                 // The same cadence check repeats in every handler. Each one increments the counter
                 // after the check, so all actions share one count.
-                if (this.hasClicked %  ClicksToShowAd == 0 && IsAdInQueue == false)
+                if (this.clickCount %  ClicksToShowAd == 0 && IsAdInQueue == false)
                 {
                     admob.ShowInterstitialAd(this);
                 }
-                this.hasClicked++;
+                this.clickCount++;
             };
             menuBtn = FindViewById<ImageButton>(Resource.Id.menuBtn);
             menuBtn.Click += (sender, e) =>
@@ -220,11 +220,11 @@ namespace what_is_My_IP
                 // popupMenu is assigned later in getViews. The handler runs only on click, by
                 // which time it is set.
                 popupMenu.Show();
-                if (this.hasClicked % ClicksToShowAd == 0 && IsAdInQueue == false)
+                if (this.clickCount % ClicksToShowAd == 0 && IsAdInQueue == false)
                 {
                     admob.ShowInterstitialAd(this);
                 }
-                this.hasClicked++;
+                this.clickCount++;
             };
             refreshBtn = FindViewById<ImageButton>(Resource.Id.refreshBtn);
             refreshBtn.Click += (sender, e) =>
@@ -264,11 +264,11 @@ namespace what_is_My_IP
 
                 });
                 // This runs right after queuing the work, not after it completes.
-                if (this.hasClicked % ClicksToShowAd == 0 && IsAdInQueue == false)
+                if (this.clickCount % ClicksToShowAd == 0 && IsAdInQueue == false)
                 {
                     admob.ShowInterstitialAd(this);
                 }
-                this.hasClicked++;
+                this.clickCount++;
             };
 
             popupMenu = new PopupMenu(this, menuBtn);
@@ -279,38 +279,38 @@ namespace what_is_My_IP
                 {
                     // Finish only schedules destruction, so the ad check below still runs.
                     this.Finish();
-                    if (this.hasClicked % ClicksToShowAd == 0 && IsAdInQueue == false)
+                    if (this.clickCount % ClicksToShowAd == 0 && IsAdInQueue == false)
                     {
                         admob.ShowInterstitialAd(this);
                     }
-                    this.hasClicked++;
+                    this.clickCount++;
                 }
                 else if (e.Item.ItemId == Resource.Id.popouterMoreApps)
                 {
                     StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("https://play.google.com/store/apps/developer?id=Example%20Studio&hl=en")));
-                    if (this.hasClicked % ClicksToShowAd == 0 && IsAdInQueue == false)
+                    if (this.clickCount % ClicksToShowAd == 0 && IsAdInQueue == false)
                     {
                         admob.ShowInterstitialAd(this);
                     }
-                    this.hasClicked++;
+                    this.clickCount++;
                 }
                 else if (e.Item.ItemId == Resource.Id.popouterShareApps)
                 {
                     ShareText($"Check out this network tool app. \nhttps://play.google.com/store/apps/details?id={ApplicationContext.PackageName}&hl=en");
-                    if (this.hasClicked % ClicksToShowAd == 0 && IsAdInQueue == false)
+                    if (this.clickCount % ClicksToShowAd == 0 && IsAdInQueue == false)
                     {
                         admob.ShowInterstitialAd(this);
                     }
-                    this.hasClicked++;
+                    this.clickCount++;
                 }
                 else if (e.Item.ItemId == Resource.Id.popouterRate)
                 {
                     StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse($"https://play.google.com/store/apps/details?id={ApplicationContext.PackageName}&hl=en")));
-                    if (this.hasClicked % ClicksToShowAd == 0 && IsAdInQueue == false)
+                    if (this.clickCount % ClicksToShowAd == 0 && IsAdInQueue == false)
                     {
                         admob.ShowInterstitialAd(this);
                     }
-                    this.hasClicked++;
+                    this.clickCount++;
                 }
             };
 
@@ -319,7 +319,7 @@ namespace what_is_My_IP
 
         private PopupMenu popupMenu;
 
-        public float hasClicked = 0;
+        public float clickCount = 0;
 
 
         WifiStatus wifiStatus;
