@@ -33,10 +33,7 @@ namespace Utility
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var jsonString = response.Content.ReadAsStringAsync();
-                    var asyncObj = jsonString.Result;
-                    var obj = JsonConvert.DeserializeObject<T>(asyncObj);
-                    return obj;
+                    return JsonConvert.DeserializeObject<T>(response.Content.ReadAsStringAsync().Result);
                 }
             }
             catch (Exception e)
