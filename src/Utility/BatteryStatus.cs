@@ -49,16 +49,15 @@ namespace Utility
 
         public string GetPluggedStatus()
         {
-            // 1, 2 and 4 are the plug flags the OS reports for AC, USB and wireless. Any other
-            // value, including the -1 default, counts as unplugged.
+            // Any other value, including the -1 default, counts as unplugged.
             int chargePlug = batteryStatus.GetIntExtra("plugged", -1);
             switch (chargePlug)
             {
-                case 1:
+                case (int)BatteryPlugged.Ac:
                     return "AC";
-                case 2:
+                case (int)BatteryPlugged.Usb:
                     return "USB";
-                case 4:
+                case (int)BatteryPlugged.Wireless:
                     return "Wireless";
             }
 
